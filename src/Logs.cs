@@ -1,0 +1,7 @@
+using System.Runtime.InteropServices.ComTypes;
+
+using IRex = Autodesk.REX.Framework.IRex;
+
+namespace Autodesk.REX.Loader
+{
+}

@@ -1,0 +1,5 @@
+using Autodesk.REX.Framework;
+
+namespace Autodesk.REX.Loader
+{
+}

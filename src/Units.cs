@@ -1,0 +1,7 @@
+using Autodesk.REX.Framework;
+
+using IRex = Autodesk.REX.Framework.IRex;
+
+namespace Autodesk.REX.Loader
+{
+}
