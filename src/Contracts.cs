@@ -1,6 +1,8 @@
 using System;
 using System.Runtime.InteropServices;
 
+using IRexExtensionCOM = Autodesk.REX.Framework.IRexExtensionCOM;
+
 namespace Autodesk.REX.Loader
 {
     #region Interfaces
