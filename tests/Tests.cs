@@ -31,4 +31,10 @@ public class Tests
             key.DeleteValue("Xunit");
         }
     }
+
+    [Fact]
+    public void ManagesExtensions()
+    {
+        Assert.Matches(@"Added Hello[^!]+Example 1.0: .*Hello[^!]+Removed Hello", Main("world"));
+    }
 }
