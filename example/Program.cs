@@ -34,7 +34,7 @@ public class Program : IRex
         foreach (string name in args.Skip(1))
             Console.WriteLine(name + ": " + loader.Run(name, args[0]));
         loader.Dispose();
-        var manager = new Manager();
+        Manager manager = new Manager();
         manager.Modify("Example", "1.0", host);
         manager.Show("Example", "1.0", host);
         manager.Remove("Example", "1.0", host);
